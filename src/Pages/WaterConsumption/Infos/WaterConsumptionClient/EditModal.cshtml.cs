@@ -1,4 +1,3 @@
-using Zalvotia.Ics.AlarmClose.Web.EasySelectors;
 using Zalvotia.Ics.WaterConsumption.Infos;
 using Zalvotia.Ics.WaterConsumption.Infos.Dtos;
 using Zalvotia.Ics.WaterConsumption.Localization;

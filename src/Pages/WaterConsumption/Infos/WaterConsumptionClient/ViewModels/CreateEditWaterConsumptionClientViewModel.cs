@@ -1,4 +1,3 @@
-using Zalvotia.Ics.AlarmClose.Web.EasySelectors;
 using System;
 using Zalvotia.Ics.MessageCenter.Web.EasySelectors;
 using System.ComponentModel.DataAnnotations;

@@ -1,0 +1,16 @@
+using System;
+
+namespace Zalvotia.Ics.WaterConsumption.Infos.Dtos;
+
+public class CreateUpdateWaterConsumptionClientDto
+{
+    public string Code { get; set; }
+
+    public string Name { get; set; }
+
+    public double CurrentNum { get; set; }
+
+    public Guid? MessageCenterGroupId { get; set; }
+
+    public string Remark { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.WaterConsumption.Permissions;
+
+public static class WaterConsumptionPermissions
+{
+}
