@@ -1,5 +1,6 @@
 // Stand-in for ABP's MVC UI (Volo.Abp.AspNetCore.Mvc*) and virtual file system: Razor Pages with localized
-// data annotations, the pre-configured IMvcBuilder actions, and a page model base.
+// data annotations, the pre-configured IMvcBuilder actions, a page model base; the Razor SDK compiles the
+// views, so a file set only records its assembly.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -79,7 +80,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
 
 namespace Volo.Abp.VirtualFileSystem
 {
-    // The Razor SDK compiles the views into the assembly, so a file set only records it.
     public class VirtualFileSetList : List<Assembly>
     {
         public void AddEmbedded<T>() => Add(typeof(T).Assembly);

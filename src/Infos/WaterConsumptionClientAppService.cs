@@ -9,7 +9,6 @@ using Zalvotia.Ics.WaterConsumption.Infos.Dtos;
 
 namespace Zalvotia.Ics.WaterConsumption.Infos;
 
-// Keeps the clients in memory while the application runs.
 public class WaterConsumptionClientAppService(IObjectMapper objectMapper)
     : IWaterConsumptionClientAppService, ISingletonDependency
 {

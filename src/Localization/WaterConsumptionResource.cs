@@ -1,5 +1,3 @@
 namespace Zalvotia.Ics.WaterConsumption.Localization;
 
-public class WaterConsumptionResource
-{
-}
+public class WaterConsumptionResource;

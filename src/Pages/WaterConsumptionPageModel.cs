@@ -2,6 +2,4 @@ using Volo.Abp.AspNetCore.Mvc.UI.RazorPages;
 
 namespace Zalvotia.Ics.WaterConsumption.Web.Pages;
 
-public abstract class WaterConsumptionPageModel : AbpPageModel
-{
-}
+public abstract class WaterConsumptionPageModel : AbpPageModel;

@@ -1,5 +1,3 @@
 namespace Zalvotia.Ics.WaterConsumption.Permissions;
 
-public static class WaterConsumptionPermissions
-{
-}
+public static class WaterConsumptionPermissions;

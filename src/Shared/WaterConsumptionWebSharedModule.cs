@@ -2,6 +2,4 @@ using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.WaterConsumption.Web.Shared;
 
-public class WaterConsumptionWebSharedModule : AbpModule
-{
-}
+public class WaterConsumptionWebSharedModule : AbpModule;

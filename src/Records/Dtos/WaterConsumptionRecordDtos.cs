@@ -1,25 +1,13 @@
 namespace Zalvotia.Ics.WaterConsumption.Records.Dtos;
 
-public class WaterConsumptionRecordDto
-{
-}
+public class WaterConsumptionRecordDto;
 
-public class CreateWaterConsumptionRecordDto
-{
-}
+public class CreateWaterConsumptionRecordDto;
 
-public class UpdateWaterConsumptionRecordDto
-{
-}
+public class UpdateWaterConsumptionRecordDto;
 
-public class WaterConsumptionPlanDto
-{
-}
+public class WaterConsumptionPlanDto;
 
-public class CreateWaterConsumptionPlanDto
-{
-}
+public class CreateWaterConsumptionPlanDto;
 
-public class UpdateWaterConsumptionPlanDto
-{
-}
+public class UpdateWaterConsumptionPlanDto;

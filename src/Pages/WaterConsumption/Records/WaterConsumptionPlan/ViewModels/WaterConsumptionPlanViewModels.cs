@@ -1,9 +1,5 @@
 namespace Zalvotia.Ics.WaterConsumption.Web.Pages.WaterConsumption.Records.WaterConsumptionPlan.ViewModels;
 
-public class CreateWaterConsumptionPlanViewModel
-{
-}
+public class CreateWaterConsumptionPlanViewModel;
 
-public class EditWaterConsumptionPlanViewModel
-{
-}
+public class EditWaterConsumptionPlanViewModel;
