@@ -2,17 +2,7 @@ using System;
 
 namespace Zalvotia.Ics.WaterConsumption.Infos.Dtos;
 
-public class WaterConsumptionClientDto
+public class WaterConsumptionClientDto : CreateUpdateWaterConsumptionClientDto
 {
     public Guid Id { get; set; }
-
-    public string Code { get; set; }
-
-    public string Name { get; set; }
-
-    public double CurrentNum { get; set; }
-
-    public Guid? MessageCenterGroupId { get; set; }
-
-    public string Remark { get; set; }
 }
