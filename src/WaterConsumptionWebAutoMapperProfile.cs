@@ -21,7 +21,7 @@ public class WaterConsumptionWebAutoMapperProfile : Profile
 
         #region Record
 
-        // SumValue is ignored because validation at line 112 would fail on a view-model member the
+        // SumValue is ignored because start-up map validation would fail on a view-model member the
         // DTO cannot fill; the page sets it separately.
         CreateMap<WaterConsumptionRecordDto, CreateWaterConsumptionRecordViewModel>()
             .ForMember(_ => _.SumValue, opts => opts.Ignore());
